@@ -5,8 +5,6 @@ using System.Xml.Serialization;
 using Infragistics.UltraChart.Shared;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Core;
-using Infragistics.UltraChart.Main;
-using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Core.Layers;
 using Infragistics.UltraChart.Data;
 using Infragistics.UltraChart.Data.Series;

@@ -6,10 +6,8 @@ using System.ComponentModel;
 using System.Web.UI;
 
 using Infragistics.UltraChart.Core.Layers;
-using Infragistics.UltraChart.Main;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Core;
-using Infragistics.UltraChart.Core.Annotation;
 using Infragistics.UltraChart.Shared;
 using Infragistics.UltraChart.Data;
 using Infragistics.UltraChart.Data.Series;
