@@ -25,7 +25,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// Constructor for ColumnLineChartAppearance.
 		/// </summary>
 		public ColumnLineChartAppearance()
-			: this((IChartComponent)null)
+			: this(null)
 		{ }
 
 		/// <summary>
